@@ -1,0 +1,7 @@
+using System;
+
+[Serializable]
+public class PlayerPersistentData {
+
+	public PlayerSettingsValue playerSettingsValue = new PlayerSettingsValue ();
+}

@@ -1,0 +1,6 @@
+// Stand-in for Unity's AudioClip: a named clip with no samples.
+namespace UnityEngine {
+
+	public class AudioClip : Object {
+	}
+}

@@ -1,0 +1,7 @@
+// Stand-in for Unity's ForceMode.
+namespace UnityEngine {
+
+	public enum ForceMode {
+		Impulse
+	}
+}

@@ -1,0 +1,6 @@
+// Stand-in for Unity's HideInInspector attribute: there is no inspector here.
+namespace UnityEngine {
+
+	public class HideInInspector : System.Attribute {
+	}
+}

@@ -1,0 +1,16 @@
+// Stand-in for Unity's UnityEngine.SocialPlatforms.ISocialPlatform: what Social hands on to.
+using System;
+
+namespace UnityEngine.SocialPlatforms {
+
+	public interface ISocialPlatform {
+
+		ILocalUser localUser { get; }
+
+		void ReportProgress (string achievementID, double progress, Action<bool> callback);
+
+		void ReportScore (long score, string board, Action<bool> callback);
+
+		void ShowAchievementsUI ();
+	}
+}

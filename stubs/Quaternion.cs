@@ -1,0 +1,13 @@
+// Stand-in for Unity's Quaternion: kept, never applied.
+namespace UnityEngine {
+
+	public struct Quaternion {
+
+		public float x;
+		public float y;
+		public float z;
+		public float w;
+
+		public static Quaternion identity = new Quaternion { w = 1f };
+	}
+}
