@@ -136,7 +136,7 @@ public static class Scene0 {
 		GameObject hills = Make ("Hills", 0f, 0f, cam);
 		SpriteBackgroundScroller hillScroller = hills.AddComponent<SpriteBackgroundScroller> ();
 		hillScroller.distance = 30f;
-		hillScroller.scrollSpeed = 5f;
+		hillScroller.scrollSpeed = 10f;
 		hillScroller.camera = cam.transform;
 		hillScroller.part1 = Make ("Hill1", 0f, -3f, hills).transform;
 		hillScroller.part2 = Make ("Hill2", 30f, -3f, hills).transform;
