@@ -51,7 +51,11 @@ namespace UnityEngine {
 			loading = true;
 			build ();
 			loading = false;
-			foreach (MonoBehaviour behaviour in Behaviours ()) {
+			AwakePending (Behaviours ());
+		}
+
+		static void AwakePending (List<MonoBehaviour> behaviours) {
+			foreach (MonoBehaviour behaviour in behaviours) {
 				if (!behaviour.awoken) {
 					behaviour.Awaken ();
 				}
@@ -62,12 +66,8 @@ namespace UnityEngine {
 			Time.deltaTime = seconds * Time.timeScale;
 			Time.time += Time.deltaTime;
 			Time.realtimeSinceStartup += seconds;
-			foreach (MonoBehaviour behaviour in Behaviours ()) {
-				if (!behaviour.awoken) {
-					behaviour.Awaken ();
-				}
-			}
 			List<MonoBehaviour> behaviours = Behaviours ();
+			AwakePending (behaviours);
 			foreach (MonoBehaviour behaviour in behaviours) {
 				if (!behaviour.started && behaviour.enabled) {
 					behaviour.started = true;
