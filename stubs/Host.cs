@@ -13,7 +13,6 @@ namespace UnityEngine {
 		internal static List<(MonoBehaviour target, string method, float time)> invokes = new List<(MonoBehaviour, string, float)> ();
 		internal static List<GameObject> destroys = new List<GameObject> ();
 		internal static Dictionary<string, Object> resources = new Dictionary<string, Object> ();
-		internal static bool loading;
 		internal static bool reload;
 		internal static KeyCode? key;
 		internal static bool mouse;
@@ -48,9 +47,7 @@ namespace UnityEngine {
 			scene = build;
 			objects.RemoveAll (g => !g.asset && !Within (g, o => o.kept));
 			touching.Clear ();
-			loading = true;
 			build ();
-			loading = false;
 			AwakePending (Behaviours ());
 		}
 

@@ -26,11 +26,9 @@ namespace UnityEngine {
 					}
 				}
 			}
-			if (!Host.loading) {
-				foreach (Object o in copies.Values) {
-					if (o is MonoBehaviour behaviour && behaviour.gameObject.activeInHierarchy) {
-						behaviour.Awaken ();
-					}
+			foreach (Object o in copies.Values) {
+				if (o is MonoBehaviour behaviour && behaviour.gameObject.activeInHierarchy) {
+					behaviour.Awaken ();
 				}
 			}
 			return copies [original];
