@@ -89,10 +89,12 @@ public class Achievements : MonoBehaviour
     public void unlockAchievement(string id)
     {
         Debug.Log("Reporting Progress");
-        // A progress of 100.0 reports the achievement as fully complete.
+        // A progress of 100.0 reports the achievement as fully complete. Only a report that
+        // succeeds is kept, so a failed one is tried again.
         Social.ReportProgress(id, 100.0, (bool success) =>
         {
-            PlayerPrefs.SetString(id, id);
+            if (success)
+                PlayerPrefs.SetString(id, id);
         });
     }
 

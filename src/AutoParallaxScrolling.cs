@@ -167,7 +167,7 @@ public class AutoParallaxScrolling : MonoBehaviour
                 // More negative z gives a larger share of the camera's movement.
                 container.parallaxScale = child.position.z * -1;
                 container.sRenderer = child.gameObject.GetComponent<SpriteRenderer>();
-                container.spriteWidth = container.sRenderer.sprite.bounds.size.x * child.localScale.x;
+                container.spriteWidth = container.sRenderer.sprite.bounds.size.x * Mathf.Abs(child.localScale.x);
                 listContainer.Add(container);
             }
         }

@@ -16,6 +16,7 @@ public class CameraShake : MonoBehaviour {
 		public float decreaseFactor = 1.0f;
 	
 		Vector3 originalPos;
+		bool shaken;
 
 		void Awake()
 		{
@@ -29,20 +30,27 @@ public class CameraShake : MonoBehaviour {
 
 		void OnEnable()
 		{
+				originalPos = camTransform.localPosition;
 		}
 
 		void Update()
 		{
 				if (shake > 0)
 				{
-						camTransform.localPosition = camTransform.position + Random.insideUnitSphere * shakeAmount;
+						camTransform.localPosition = originalPos + Random.insideUnitSphere * shakeAmount;
 			
 						shake -= Time.deltaTime * decreaseFactor;
+						shaken = true;
 				}
 				else
 				{
-						// Holds shake at zero once it runs out.
+						// Holds shake at zero once it runs out or is stopped, and puts the camera back
+						// where the shake began; until the next one that place follows the camera.
 						shake = 0f;
+						if (shaken)
+								camTransform.localPosition = originalPos;
+						shaken = false;
+						originalPos = camTransform.localPosition;
 				}
 		}
 }

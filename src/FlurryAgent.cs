@@ -148,6 +148,8 @@ public class FlurryAgent : IDisposable {
 		public void Dispose ()
 		{
 				cls_FlurryAgent.Dispose();
+				cls_FlurryAds.Dispose();
+				_instance = null;
 		}
 
 }

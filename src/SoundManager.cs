@@ -59,8 +59,8 @@ public class SoundManager : MonoBehaviour {
 	}
 	
 	public void setAudioSources() {
-		sfxSource.mute = playerPersistentHelper.playerPersistentData.playerSettingsValue.isSoundOn;
-		musicSource.mute = playerPersistentHelper.playerPersistentData.playerSettingsValue.isSoundOn;
+		sfxSource.mute = !playerPersistentHelper.playerPersistentData.playerSettingsValue.isSoundOn;
+		musicSource.mute = !playerPersistentHelper.playerPersistentData.playerSettingsValue.isSoundOn;
 	}
 
 	// the playback time is kept in the source's local scale while paused

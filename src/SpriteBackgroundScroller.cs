@@ -42,13 +42,13 @@ public class SpriteBackgroundScroller : MonoBehaviour {
 			// part, so the two leapfrog into an endless loop.
 			if (!part1Renderer.isVisible) {
 				if (camera.position.x > part1.position.x) {
-					part1.localPosition = new Vector3(part2P.x + distance, part1P.y, part1P.z);
+					part1.localPosition = new Vector3(part2.localPosition.x + distance, part1P.y, part1P.z);
 				}
 			}
 			
 			if (!part2Renderer.isVisible) {
 				if (camera.position.x > part2.position.x) {
-					part2.localPosition = new Vector3(part1P.x + distance, part2P.y, part2P.z);
+					part2.localPosition = new Vector3(part1.localPosition.x + distance, part2P.y, part2P.z);
 				}
 			}
 		}

@@ -9,6 +9,10 @@ namespace UnityEngine {
 			return a + (b - a) * Math.Clamp (t, 0f, 1f);
 		}
 
+		public static float Abs (float f) {
+			return Math.Abs (f);
+		}
+
 		public static float Max (float a, float b) {
 			return Math.Max (a, b);
 		}

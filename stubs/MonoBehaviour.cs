@@ -1,5 +1,5 @@
-// Stand-in for Unity's MonoBehaviour: the host calls its Awake, Start, Update and messages by name,
-// public or private, and fires its Invoke timers on scaled time.
+// Stand-in for Unity's MonoBehaviour: the host calls its Awake, OnEnable, Start, Update and
+// messages by name, public or private, and fires its Invoke timers on scaled time.
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -23,6 +23,9 @@ namespace UnityEngine {
 		internal void Awaken () {
 			awoken = true;
 			Call ("Awake");
+			if (enabled) {
+				Call ("OnEnable");
+			}
 		}
 
 		internal bool Call (string methodName, params object[] args) {

@@ -39,9 +39,14 @@ public class MenuTests {
 		Assert.Equal (0.5f, World.Game.camShake.shake);
 		World.Wait (0.6f);
 		Assert.Equal (0f, World.Game.camShake.shake);
+		// Only the follow moves the camera, and only along x, so the shake leaves y and z as they were.
+		Assert.Equal (new Vector2 (0f, -10f), new Vector2 (Camera.main.transform.position.y, Camera.main.transform.position.z));
 		World.Do ("GameController shakeCamera");
+		World.Wait (0.1f);
 		World.Do ("GameController stopCameraShake");
+		World.Wait (0.1f);
 		Assert.Equal (0f, World.Game.camShake.shake);
+		Assert.Equal (new Vector2 (0f, -10f), new Vector2 (Camera.main.transform.position.y, Camera.main.transform.position.z));
 	}
 
 	[Fact]
@@ -153,6 +158,9 @@ public class MenuTests {
 		World.Do ("GameController showLeaderBoard");
 		World.Do ("GameController showAchievementUI");
 		Assert.Equal (2, World.Printed ("Authentication failed"));
+		// An achievement whose report fails is not kept as unlocked, so a later run reports it again.
+		World.Find<Achievements> ("GameController").checkForAcheivementsUnlock (3000);
+		Assert.Equal ("0", PlayerPrefs.GetString ("ACHIEVEMENT_WOW_ID", "0"));
 	}
 
 	[Fact]

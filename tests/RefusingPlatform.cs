@@ -1,7 +1,7 @@
 using System;
 using UnityEngine.SocialPlatforms;
 
-// A social platform whose sign-in always fails; nothing else may be asked of it.
+// A social platform whose sign-in and progress reports always fail; nothing else may be asked of it.
 class RefusingPlatform : ISocialPlatform, ILocalUser {
 
 	public ILocalUser localUser {
@@ -13,7 +13,7 @@ class RefusingPlatform : ISocialPlatform, ILocalUser {
 	}
 
 	public void ReportProgress (string achievementID, double progress, Action<bool> callback) {
-		throw new InvalidOperationException ();
+		callback (false);
 	}
 
 	public void ReportScore (long score, string board, Action<bool> callback) {

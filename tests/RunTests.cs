@@ -70,6 +70,15 @@ public class RunTests {
 		World.Launch ();
 		Transform mountains = GameObject.Find ("Mountains").transform;
 		Assert.Equal (3, mountains.Cast<Transform> ().Count ());
+		// A mirrored background gets its copies one width to each side and keeps them while the camera stands.
+		GameObject mirrored = new GameObject ("Mirrored");
+		mirrored.AddComponent<AutoParallaxScrolling> ().cam = Camera.main;
+		GameObject tile = new GameObject ("Tile");
+		tile.transform.parent = mirrored.transform;
+		tile.transform.localScale = new Vector3 (-1f, 1f, 1f);
+		tile.AddComponent<SpriteRenderer> ().sprite = GameObject.Find ("Mountain").GetComponent<SpriteRenderer> ().sprite;
+		World.Wait (0.5f);
+		Assert.Equal (new float[] { -30f, 0f, 30f }, mirrored.transform.Cast<Transform> ().Select (t => t.position.x).OrderBy (x => x));
 		World.Do ("GameController playGame");
 		World.Wait (10f);
 		float camX = Camera.main.transform.position.x;
