@@ -3,10 +3,6 @@ using UnityEngine;
 
 public class CoinPickup : MonoBehaviour {
 
-		public CoinPickup () {
-		}
-
-
 		/// <summary>
 		/// Coins go back to the terrain pool instead of being destroyed. If any link in the chain
 		/// is null, the coin stays where it is.
